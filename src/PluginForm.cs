@@ -60,7 +60,7 @@ namespace SmartWOL
 			//Update Ping-Timer
 			if (CMainFunctions.Config.General.StartTimer == 1 || (CMainFunctions.Config.General.RememberTimer == 1 && CMainFunctions.Config.General.TimerState == 1))
 			{
-				chkPingTimer.Checked = true;
+				chkPingTimer.CheckState = CheckState.Checked;
 			}
 			//Update List
 			UpdateList();
