@@ -55,10 +55,13 @@ namespace SmartTools
 		public void GetMainFile()
 		{
 			WebClient _Client = new WebClient();
+			string _NewFile = Path.Combine(Path.GetDirectoryName(_LocalFile), _MainFile + ".new");
 			_Client.DownloadFileCompleted += (sender, e) =>
 			{
 				if (e.Error != null)
 				{
+					//What a failed download left must not be activated at the next start
+					File.Delete(_NewFile);
 					OnError(e.Error.Message);
 				}
 				else
@@ -66,7 +69,7 @@ namespace SmartTools
 					OnMainFileDownloaded();
 				}
 			};
-			_Client.DownloadFileAsync(new Uri(_UpdateAddress + _MainFile), Path.Combine(Path.GetDirectoryName(_LocalFile), _MainFile + ".new"));
+			_Client.DownloadFileAsync(new Uri(_UpdateAddress + _MainFile), _NewFile);
 		}
 	}
 }
