@@ -36,13 +36,13 @@ namespace SmartTools
 				{
 					OnError(e.Error.Message);
 				}
-				else if (!Version.TryParse(e.Result.Trim(), out _Version))
+				else if (!Version.TryParse(e.Result, out _Version))
 				{
 					OnError("'" + e.Result.Trim() + "' is no version");
 				}
 				else if (_Version > _CurrentVersion)
 				{
-					OnNewVersion(e.Result.Trim());
+					OnNewVersion(_Version.ToString());
 				}
 				else
 				{
