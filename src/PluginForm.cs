@@ -425,7 +425,7 @@ namespace SmartWOL
 			{
 				_Messages.ActivityDo();
 
-				//Create new ListViewItem with Text = Computer's name and data = Cimputer itself
+				//Create new ListViewItem with Text = Computer's name and data = Computer itself
 				_ListViewItem = new ListViewItem();
 				_ListViewItem.Name = _MainFunctions.GetComputer(i).Name;
 				_ListViewItem.Tag = _MainFunctions.GetComputer(i);
