@@ -71,8 +71,8 @@ namespace SmartWOL
 			OptionForm fOptions = new OptionForm();
 			fOptions.chkRememberTimer.Checked = (CMainFunctions.Config.General.RememberTimer == 1);
 			fOptions.chkStartTimer.Checked = (CMainFunctions.Config.General.StartTimer == 1);
-			fOptions.udInterval.Value = Convert.ToDecimal(CMainFunctions.Config.General.PingTimer);
-			fOptions.udTimeout.Value = Convert.ToDecimal(CMainFunctions.Config.General.PingTimeout);
+			fOptions.udInterval.Value = CMainFunctions.Config.General.PingTimer;
+			fOptions.udTimeout.Value = CMainFunctions.Config.General.PingTimeout;
 			fOptions.btAlive.BackColor = Color.FromArgb(CMainFunctions.Config.General.AliveColor);
 			fOptions.btDead.BackColor = Color.FromArgb(CMainFunctions.Config.General.DeadColor);
 
